@@ -24,7 +24,7 @@ namespace CalculateCRCConsole
             {
                 // Each argument is parsed as hex into an int and then cast, so only the low 16
                 // bits are kept; "12345" becomes 0x2345.
-                input.Add((ushort)int.Parse((args[counter].ToString()), System.Globalization.NumberStyles.HexNumber));
+                input.Add((ushort)int.Parse(args[counter], NumberStyles.HexNumber));
             }
 
             CRC crcobj = new CRC(); // instantiate the class object
