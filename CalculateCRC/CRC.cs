@@ -20,14 +20,14 @@ namespace CalculateCRC
                 // Swaps the two bytes of the running value before each whole 16-bit element is
                 // mixed in.
                 chkSum = (ushort)((chkSum >> 8) | (chkSum << 8));
-                chkSum ^= (ushort)(data[i]);
+                chkSum ^= data[i];
                 chkSum ^= (ushort)((chkSum & 0xff) >> 4);
                 chkSum ^= (ushort)(chkSum << 8 << 4);
                 chkSum ^= (ushort)((chkSum & 0xff) << 4 << 1);
             }
 
             // The final inversion makes an empty array return 0; a null array throws.
-            return (ushort)((chkSum ^= 0xffff) & 0xffff); //crc
+            return (ushort)(chkSum ^ ushort.MaxValue);
 
         }
 
